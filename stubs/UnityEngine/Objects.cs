@@ -2,6 +2,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -53,6 +54,29 @@ namespace UnityEngine
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			return PlayerLoop.scene.Where(o => o.tag == tag).ToArray();
+		}
+
+		public static GameObject Find(string name)
+		{
+			return PlayerLoop.scene.FirstOrDefault(o => o.name == name);
+		}
+
+		// As Unity does: calls the method of that name on every script of this object, or logs that none took it.
+		public void SendMessage(string methodName, object value)
+		{
+			bool received = false;
+			foreach (MonoBehaviour script in components.OfType<MonoBehaviour>())
+			{
+				MethodInfo method = script.GetType().GetMethod(methodName, PlayerLoop.anyInstance);
+				ParameterInfo[] parameters = method?.GetParameters();
+				if (parameters != null && parameters.Length == 1 && parameters[0].ParameterType.IsInstanceOfType(value))
+				{
+					method.Invoke(script, new[] { value });
+					received = true;
+				}
+			}
+			if (!received)
+				System.Console.WriteLine("SendMessage " + methodName + " has no receiver!");
 		}
 	}
 
