@@ -66,6 +66,7 @@ public class HomeSwitch : MonoBehaviour {
 	}
 
 	public void changeScene(string toScene) {
+		Application.LoadLevel(toScene);
 	}
 
 	// Update is called once per frame
