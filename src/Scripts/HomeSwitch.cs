@@ -71,6 +71,8 @@ public class HomeSwitch : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
+		if (isFreePan)
+			return;
 		if (transform.position.x <= LEFT_LIMIT) {
 			newPosition = new Vector3 (-6.28f, transform.position.y, transform.position.z);			
 			transform.position = Vector3.Lerp (transform.position, newPosition, camSpeed);
