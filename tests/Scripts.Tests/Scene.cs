@@ -30,6 +30,21 @@ public class Scene
 		return traffic;
 	}
 
+	public HomeSwitch AddCamera(float x)
+	{
+		GameObject camera = new GameObject("MainCamera");
+		camera.transform.position = new Vector3(x, 0, -10);
+		HomeSwitch home = camera.AddComponent<HomeSwitch>();
+		home.fog01 = new Material();
+		home.fog02 = new Material();
+		home.cityBox = new Material();
+		home.cityTile = new Material();
+		home.bgFlat = new Material();
+		home.forGround = new Material();
+		home.cloud = new Material();
+		return home;
+	}
+
 	public GameObject[] Cars()
 	{
 		return GameObject.FindGameObjectsWithTag("Car").Except(carPrefabs).ToArray();

@@ -30,3 +30,48 @@ public class TrafficTests
 		Assert.InRange(scene.Cars().Length, 5, 7);
 	}
 }
+
+public class TrafficAmountTests
+{
+	[Fact]
+	public void SetTrafficOffStopsNewCarsAndOnLetsThemComeAgain()
+	{
+		Scene scene = new Scene();
+		carMovments traffic = scene.AddTrafficManager();
+		Scene.Run(3);
+		int before = scene.Cars().Length;
+		Assert.NotEqual(0, before);
+
+		traffic.SetTraffic(false);
+		Scene.Run(5);
+		Assert.Equal(before, scene.Cars().Length);
+
+		traffic.SetTraffic(true);
+		Scene.Run(3);
+		Assert.True(scene.Cars().Length > before);
+	}
+
+	[Fact]
+	public void ChangeTrafficStatReachesEveryTrafficManager()
+	{
+		Scene scene = new Scene();
+		scene.AddTrafficManager();
+		scene.AddTrafficManager();
+		HomeSwitch home = scene.AddCamera(4);
+
+		// rushhour: a car every 0.3 to 0.45 s from each, where the default lets 7 in at the most.
+		home.changeTrafficStat("rushhour");
+		Scene.Run(15);
+		int rushhour = scene.Cars().Length;
+		Assert.True(rushhour > 58, rushhour + " cars");
+
+		home.changeTrafficStat("evening");
+		Scene.Run(5);
+		int unknown = scene.Cars().Length;
+		Assert.True(unknown > rushhour + 14, unknown + " cars");
+
+		home.changeTrafficStat("no");
+		Scene.Run(5);
+		Assert.Equal(unknown, scene.Cars().Length);
+	}
+}
