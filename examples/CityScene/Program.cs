@@ -9,8 +9,8 @@ using UnityEngine;
 public static class Program
 {
 	const float FRAME = 1.0f / 30;
-	static HomeSwitch home;
-	static GameObject[] carPrefabs;
+	public static HomeSwitch home;
+	public static GameObject[] carPrefabs;
 
 	public static void Main()
 	{
@@ -42,7 +42,7 @@ public static class Program
 		}
 	}
 
-	static void BuildScene()
+	public static void BuildScene()
 	{
 		Application.LoadLevel("City");
 		GameObject camera = new GameObject("MainCamera");
@@ -77,10 +77,15 @@ public static class Program
 		}
 	}
 
+	public static GameObject[] Cars()
+	{
+		return GameObject.FindGameObjectsWithTag("Car").Except(carPrefabs).ToArray();
+	}
+
 	static void Report()
 	{
 		GameObject camera = GameObject.Find("MainCamera");
-		float[] carX = GameObject.FindGameObjectsWithTag("Car").Except(carPrefabs).Select(c => c.transform.position.x).ToArray();
+		float[] carX = Cars().Select(c => c.transform.position.x).ToArray();
 		string towers = string.Join(" ", GameObject.FindGameObjectsWithTag("RotatingTopTower").Select(t => t.transform.eulerAngles.z.ToString("F1")));
 		Console.WriteLine("level " + Application.loadedLevelName
 			+ " | camera x " + (camera == null ? "-" : camera.transform.position.x.ToString("F2"))

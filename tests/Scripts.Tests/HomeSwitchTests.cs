@@ -7,7 +7,7 @@ public class CameraTests
 	[Fact]
 	public void SetCamOffsetBringsTheCameraToItsHomeScreen()
 	{
-		HomeSwitch home = new Scene().AddCamera(4);
+		HomeSwitch home = Scene.Build(4);
 		home.SetCamOffset("2");
 		Scene.Run(5);
 		Assert.InRange(home.transform.position.x, 7.5f, 8.0f);
@@ -16,12 +16,12 @@ public class CameraTests
 	[Fact]
 	public void ACameraBeyondTheLimitsIsPulledBack()
 	{
-		HomeSwitch right = new Scene().AddCamera(20);
+		HomeSwitch right = Scene.Build(20);
 		right.SetCamOffset("5");
 		Scene.Run(5);
 		Assert.True(right.transform.position.x < 19);
 
-		HomeSwitch left = new Scene().AddCamera(-10);
+		HomeSwitch left = Scene.Build(-10);
 		left.SetCamOffset("-2.5");
 		Scene.Run(5);
 		Assert.True(left.transform.position.x > -9);
@@ -30,7 +30,7 @@ public class CameraTests
 	[Fact]
 	public void SwipesStepTheOffsetButNotPastTheLimits()
 	{
-		HomeSwitch home = new Scene().AddCamera(4);
+		HomeSwitch home = Scene.Build(4);
 		home.SetSimulateCamOffset("LEFT");
 		Assert.Equal(1.25f, home.camOffsetFactor);
 		home.SetSimulateCamOffset("RIGHT");
@@ -48,7 +48,7 @@ public class CameraTests
 	[Fact]
 	public void FreePanTurnsAtEachEndUntilItIsStopped()
 	{
-		HomeSwitch home = new Scene().AddCamera(4);
+		HomeSwitch home = Scene.Build(4);
 		home.SetFreePan("yes");
 		float least = 4, most = 4;
 		for (int frame = 0; frame < 160 * 30; frame++)
@@ -82,7 +82,7 @@ public class ThemeTests
 	{
 		string[] themes = { "green", "red", "blue", "purple", "yellow", "dark", "pink", "darkblue", "puregreen" };
 		Color[] fogs = themes.Select(theme => {
-			HomeSwitch home = new Scene().AddCamera(4);
+			HomeSwitch home = Scene.Build(4);
 			home.ChangeColorTheme(theme);
 			Assert.All(MainColors(home), color => Assert.True(color.a > 0, theme));
 			return home.fog01.GetColor("_main_color");
@@ -93,7 +93,7 @@ public class ThemeTests
 	[Fact]
 	public void RedSetsItsValuesAndAnUnknownColourLeavesThem()
 	{
-		HomeSwitch home = new Scene().AddCamera(4);
+		HomeSwitch home = Scene.Build(4);
 		home.ChangeColorTheme("red");
 		Assert.Equal(new Color(1.0f, 99.0f / 255.0f, 148.0f / 255.0f, 1.0f), home.fog01.GetColor("_main_color"));
 		Assert.Equal(2.5f, home.cityBox.GetFloat("_emiss_amount"));
@@ -106,7 +106,7 @@ public class ThemeTests
 	[Fact]
 	public void LightSpeedIsSetOnCityBox()
 	{
-		HomeSwitch home = new Scene().AddCamera(4);
+		HomeSwitch home = Scene.Build(4);
 		home.changeLightAnimationSpeed("slow");
 		Assert.Equal(1.0f, home.cityBox.GetFloat("_speed_of_light"));
 		home.changeLightAnimationSpeed("med");
@@ -128,16 +128,8 @@ public class TowerAndSceneTests
 	[Fact]
 	public void TowerTopsTurnAboutZUntilSetRotationNo()
 	{
-		Scene scene = new Scene();
-		HomeSwitch home = scene.AddCamera(4);
-		Transform[] towers = { new GameObject("TopTower01").transform, new GameObject("TopTower02").transform };
-		towers[0].position = new Vector3(-3, 2, 5);
-		towers[1].position = new Vector3(6, 2, 3);
-		foreach (Transform tower in towers)
-		{
-			tower.gameObject.tag = "RotatingTopTower";
-			tower.gameObject.AddComponent<Rotate>();
-		}
+		HomeSwitch home = Scene.Build(4);
+		Transform[] towers = GameObject.FindGameObjectsWithTag("RotatingTopTower").Select(o => o.transform).ToArray();
 		Scene.Run(1);
 		Assert.Equal(new[] { 50.0f, 30.0f }, Angles(towers));
 
@@ -153,12 +145,10 @@ public class TowerAndSceneTests
 	[Fact]
 	public void ChangeSceneLoadsTheLevel()
 	{
-		Scene scene = new Scene();
-		scene.AddTrafficManager();
-		scene.AddCamera(4).changeScene("Night");
+		Scene.Build(4).changeScene("Night");
 		Assert.Equal("Night", Application.loadedLevelName);
 		Scene.Run(3);
 		Assert.Empty(GameObject.FindGameObjectsWithTag("TrafficManager"));
-		Assert.Empty(scene.Cars());
+		Assert.Empty(Program.Cars());
 	}
 }

@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -7,13 +6,12 @@ public class TrafficTests
 	[Fact]
 	public void CarsComeInAtTheRightDriveLeftAndLeavePastTheEnd()
 	{
-		Scene scene = new Scene();
-		scene.AddTrafficManager();
+		Scene.Build(4);
 		Scene.Run(0.9f);
-		Assert.Empty(scene.Cars());
+		Assert.Empty(Program.Cars());
 
 		Scene.Run(1.7f);
-		GameObject first = Assert.Single(scene.Cars());
+		GameObject first = Assert.Single(Program.Cars());
 		Assert.InRange(first.transform.position.x, 17.0f, 18.7f);
 		Assert.InRange(first.transform.position.y, -2.0f, 3.4f);
 		float x = first.transform.position.x;
@@ -23,11 +21,11 @@ public class TrafficTests
 		for (int frame = 0; frame < 30 * 30; frame++)
 		{
 			PlayerLoop.RunFrame(Scene.FRAME);
-			Assert.InRange(scene.Cars().Length, 0, 7);
-			Assert.All(scene.Cars(), car => Assert.True(car.transform.position.x > -22.4f));
+			Assert.InRange(Program.Cars().Length, 0, 7);
+			Assert.All(Program.Cars(), car => Assert.True(car.transform.position.x > -22.4f));
 		}
-		Assert.DoesNotContain(first, scene.Cars());
-		Assert.InRange(scene.Cars().Length, 5, 7);
+		Assert.DoesNotContain(first, Program.Cars());
+		Assert.InRange(Program.Cars().Length, 5, 7);
 	}
 }
 
@@ -36,42 +34,42 @@ public class TrafficAmountTests
 	[Fact]
 	public void SetTrafficOffStopsNewCarsAndOnLetsThemComeAgain()
 	{
-		Scene scene = new Scene();
-		carMovments traffic = scene.AddTrafficManager();
+		Scene.Build(4);
+		carMovments traffic = GameObject.Find("TrafficManager").GetComponent<carMovments>();
 		Scene.Run(3);
-		int before = scene.Cars().Length;
+		int before = Program.Cars().Length;
 		Assert.NotEqual(0, before);
 
 		traffic.SetTraffic(false);
 		Scene.Run(5);
-		Assert.Equal(before, scene.Cars().Length);
+		Assert.Equal(before, Program.Cars().Length);
 
 		traffic.SetTraffic(true);
 		Scene.Run(3);
-		Assert.True(scene.Cars().Length > before);
+		Assert.True(Program.Cars().Length > before);
 	}
 
 	[Fact]
 	public void ChangeTrafficStatReachesEveryTrafficManager()
 	{
-		Scene scene = new Scene();
-		scene.AddTrafficManager();
-		scene.AddTrafficManager();
-		HomeSwitch home = scene.AddCamera(4);
+		HomeSwitch home = Scene.Build(4);
+		GameObject second = new GameObject("TrafficManager02");
+		second.tag = "TrafficManager";
+		second.AddComponent<carMovments>().car = Program.carPrefabs;
 
 		// rushhour: a car every 0.3 to 0.45 s from each, where the default lets 7 in at the most.
 		home.changeTrafficStat("rushhour");
 		Scene.Run(15);
-		int rushhour = scene.Cars().Length;
+		int rushhour = Program.Cars().Length;
 		Assert.True(rushhour > 58, rushhour + " cars");
 
 		home.changeTrafficStat("evening");
 		Scene.Run(5);
-		int unknown = scene.Cars().Length;
+		int unknown = Program.Cars().Length;
 		Assert.True(unknown > rushhour + 14, unknown + " cars");
 
 		home.changeTrafficStat("no");
 		Scene.Run(5);
-		Assert.Equal(unknown, scene.Cars().Length);
+		Assert.Equal(unknown, Program.Cars().Length);
 	}
 }
