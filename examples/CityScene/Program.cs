@@ -8,7 +8,7 @@ using UnityEngine;
 
 public static class Program
 {
-	const float FRAME = 1.0f / 30;
+	public const float FRAME = 1.0f / 30;
 	public static HomeSwitch home;
 	public static GameObject[] carPrefabs;
 
@@ -23,8 +23,7 @@ public static class Program
 			string[] words = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 2 && words[0] == "wait" && float.TryParse(words[1], out float seconds))
 			{
-				for (int frame = 0; frame < Math.Round(seconds / FRAME); frame++)
-					PlayerLoop.RunFrame(FRAME);
+				Wait(seconds);
 			}
 			else if (words.Length >= 2)
 			{
@@ -40,6 +39,13 @@ public static class Program
 			}
 			Report();
 		}
+	}
+
+	// Runs the player loop for that long, at 30 frames a second.
+	public static void Wait(float seconds)
+	{
+		for (int frame = 0; frame < Math.Round(seconds / FRAME); frame++)
+			PlayerLoop.RunFrame(FRAME);
 	}
 
 	public static void BuildScene()

@@ -9,7 +9,7 @@ public class CameraTests
 	{
 		HomeSwitch home = Scene.Build(4);
 		home.SetCamOffset("2");
-		Scene.Run(5);
+		Program.Wait(5);
 		Assert.InRange(home.transform.position.x, 7.5f, 8.0f);
 	}
 
@@ -18,12 +18,12 @@ public class CameraTests
 	{
 		HomeSwitch right = Scene.Build(20);
 		right.SetCamOffset("5");
-		Scene.Run(5);
+		Program.Wait(5);
 		Assert.True(right.transform.position.x < 19);
 
 		HomeSwitch left = Scene.Build(-10);
 		left.SetCamOffset("-2.5");
-		Scene.Run(5);
+		Program.Wait(5);
 		Assert.True(left.transform.position.x > -9);
 	}
 
@@ -53,7 +53,7 @@ public class CameraTests
 		float least = 4, most = 4;
 		for (int frame = 0; frame < 160 * 30; frame++)
 		{
-			PlayerLoop.RunFrame(Scene.FRAME);
+			PlayerLoop.RunFrame(Program.FRAME);
 			least = System.Math.Min(least, home.transform.position.x);
 			most = System.Math.Max(most, home.transform.position.x);
 		}
@@ -62,7 +62,7 @@ public class CameraTests
 
 		home.SetFreePan("no");
 		float x = home.transform.position.x;
-		Scene.Run(5);
+		Program.Wait(5);
 		Assert.True(System.Math.Abs(home.transform.position.x - 4) < System.Math.Abs(x - 4) / 2);
 	}
 }
@@ -130,15 +130,15 @@ public class TowerAndSceneTests
 	{
 		HomeSwitch home = Scene.Build(4);
 		Transform[] towers = GameObject.FindGameObjectsWithTag("RotatingTopTower").Select(o => o.transform).ToArray();
-		Scene.Run(1);
+		Program.Wait(1);
 		Assert.Equal(new[] { 50.0f, 30.0f }, Angles(towers));
 
 		home.SetRotation("no");
-		Scene.Run(1);
+		Program.Wait(1);
 		Assert.Equal(new[] { 50.0f, 30.0f }, Angles(towers));
 
 		home.SetRotation("yes");
-		Scene.Run(1);
+		Program.Wait(1);
 		Assert.Equal(new[] { 100.0f, 60.0f }, Angles(towers));
 	}
 
@@ -147,7 +147,7 @@ public class TowerAndSceneTests
 	{
 		Scene.Build(4).changeScene("Night");
 		Assert.Equal("Night", Application.loadedLevelName);
-		Scene.Run(3);
+		Program.Wait(3);
 		Assert.Empty(GameObject.FindGameObjectsWithTag("TrafficManager"));
 		Assert.Empty(Program.Cars());
 	}

@@ -6,19 +6,11 @@ using Xunit;
 
 public static class Scene
 {
-	public const float FRAME = 1.0f / 30;
-
 	// The example host's scene, each test in a new level, with the camera at x.
 	public static HomeSwitch Build(float x)
 	{
 		Program.BuildScene();
 		Program.home.transform.position = new Vector3(x, 0, -10);
 		return Program.home;
-	}
-
-	public static void Run(float seconds)
-	{
-		for (int frame = 0; frame < seconds / FRAME; frame++)
-			PlayerLoop.RunFrame(FRAME);
 	}
 }

@@ -7,20 +7,20 @@ public class TrafficTests
 	public void CarsComeInAtTheRightDriveLeftAndLeavePastTheEnd()
 	{
 		Scene.Build(4);
-		Scene.Run(0.9f);
+		Program.Wait(0.9f);
 		Assert.Empty(Program.Cars());
 
-		Scene.Run(1.7f);
+		Program.Wait(1.7f);
 		GameObject first = Assert.Single(Program.Cars());
 		Assert.InRange(first.transform.position.x, 17.0f, 18.7f);
 		Assert.InRange(first.transform.position.y, -2.0f, 3.4f);
 		float x = first.transform.position.x;
-		PlayerLoop.RunFrame(Scene.FRAME);
-		Assert.Equal(x - 2 * Scene.FRAME, first.transform.position.x, 3);
+		PlayerLoop.RunFrame(Program.FRAME);
+		Assert.Equal(x - 2 * Program.FRAME, first.transform.position.x, 3);
 
 		for (int frame = 0; frame < 30 * 30; frame++)
 		{
-			PlayerLoop.RunFrame(Scene.FRAME);
+			PlayerLoop.RunFrame(Program.FRAME);
 			Assert.InRange(Program.Cars().Length, 0, 7);
 			Assert.All(Program.Cars(), car => Assert.True(car.transform.position.x > -22.4f));
 		}
@@ -36,16 +36,16 @@ public class TrafficAmountTests
 	{
 		Scene.Build(4);
 		carMovments traffic = GameObject.Find("TrafficManager").GetComponent<carMovments>();
-		Scene.Run(3);
+		Program.Wait(3);
 		int before = Program.Cars().Length;
 		Assert.NotEqual(0, before);
 
 		traffic.SetTraffic(false);
-		Scene.Run(5);
+		Program.Wait(5);
 		Assert.Equal(before, Program.Cars().Length);
 
 		traffic.SetTraffic(true);
-		Scene.Run(3);
+		Program.Wait(3);
 		Assert.True(Program.Cars().Length > before);
 	}
 
@@ -59,17 +59,17 @@ public class TrafficAmountTests
 
 		// rushhour: a car every 0.3 to 0.45 s from each, where the default lets 7 in at the most.
 		home.changeTrafficStat("rushhour");
-		Scene.Run(15);
+		Program.Wait(15);
 		int rushhour = Program.Cars().Length;
 		Assert.True(rushhour > 58, rushhour + " cars");
 
 		home.changeTrafficStat("evening");
-		Scene.Run(5);
+		Program.Wait(5);
 		int unknown = Program.Cars().Length;
 		Assert.True(unknown > rushhour + 14, unknown + " cars");
 
 		home.changeTrafficStat("no");
-		Scene.Run(5);
+		Program.Wait(5);
 		Assert.Equal(unknown, Program.Cars().Length);
 	}
 }
