@@ -8,7 +8,7 @@ public class Rotate : MonoBehaviour
 
 	void Start () {
 		my = gameObject.transform.position;
-		my = new Vector3 (0, 0, my.z);
+		my = new Vector3 (0, 0, 1);
 	}
 	void Update ()
 	{

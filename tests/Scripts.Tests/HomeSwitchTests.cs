@@ -130,16 +130,18 @@ public class TowerAndSceneTests
 	{
 		HomeSwitch home = Scene.Build(4);
 		Transform[] towers = GameObject.FindGameObjectsWithTag("RotatingTopTower").Select(o => o.transform).ToArray();
+		// At any depth, zero too, a tower top turns at its speed.
+		towers[1].position = new Vector3(6, 2, 0);
 		Program.Wait(1);
-		Assert.Equal(new[] { 50.0f, 30.0f }, Angles(towers));
+		Assert.Equal(new[] { 10.0f, 10.0f }, Angles(towers));
 
 		home.SetRotation("no");
 		Program.Wait(1);
-		Assert.Equal(new[] { 50.0f, 30.0f }, Angles(towers));
+		Assert.Equal(new[] { 10.0f, 10.0f }, Angles(towers));
 
 		home.SetRotation("yes");
 		Program.Wait(1);
-		Assert.Equal(new[] { 100.0f, 60.0f }, Angles(towers));
+		Assert.Equal(new[] { 20.0f, 20.0f }, Angles(towers));
 	}
 
 	[Fact]
