@@ -4,16 +4,15 @@ public class Rotate : MonoBehaviour
 {
 	public float speed = 10.0f;
 	public bool isEnabled = true;
-	private Vector3 my;
+	private Vector3 axis;
 
 	void Start () {
-		my = gameObject.transform.position;
-		my = new Vector3 (0, 0, 1);
+		axis = Vector3.forward;
 	}
 	void Update ()
 	{
 		if (isEnabled)
-			transform.Rotate(my * Time.deltaTime*speed);
+			transform.Rotate(axis * Time.deltaTime*speed);
 	}
 
 	public void SetRotation (bool opt) {
