@@ -151,20 +151,20 @@ public class HomeSwitch : MonoBehaviour {
 		this.fog02.SetColor("_main_color",main_color);
 		this.fog02.SetFloat("_amount_of_fog",fog_amount);
 		/* citybox */
-		float diffuciltyAmount = 0.5f;
+		float diff_amount = 0.5f;
 		float emiss_amount = 1.7f;
 		Color emiss_color = new Color (1.0f, 1.0f, 1.0f, 1.0f);
 		main_color = new Color (1.0f, 1.0f, 1.0f, 1.0f);
-		this.cityBox.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityBox.SetFloat ("_diff_amount", diff_amount);
 		this.cityBox.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityBox.SetColor ("_emiss_color", emiss_color);
 		this.cityBox.SetColor ("_main_color", main_color);
 		/* Citytile */
-		diffuciltyAmount = 0.6f;
+		diff_amount = 0.6f;
 		emiss_amount = 2.0f;
 		emiss_color = new Color (1.0f, 1.0f, 1.0f, 1.0f);
 		main_color = new Color (1.0f, 1.0f, 1.0f, 1.0f);
-		this.cityTile.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityTile.SetFloat ("_diff_amount", diff_amount);
 		this.cityTile.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityTile.SetColor ("_emiss_color", emiss_color);
 		this.cityTile.SetColor ("_main_color", main_color);
@@ -174,11 +174,11 @@ public class HomeSwitch : MonoBehaviour {
 		this.bgFlat.SetFloat ("_amount_of_visibility", amount_of_visibility);
 		this.bgFlat.SetColor ("_maincolor", main_color);
 		/* forGround */
-		diffuciltyAmount = 0.6f;
+		diff_amount = 0.6f;
 		emiss_amount = 2.0f;
 		emiss_color = new Color (1.0f, 1.0f, 1.0f, 1.0f);
 		main_color = new Color (158.0f / 255.0f, 158.0f / 255.0f, 158.0f / 255.0f, 1.0f);
-		this.forGround.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.forGround.SetFloat ("_diff_amount", diff_amount);
 		this.forGround.SetFloat ("_emiss_amount", emiss_amount);
 		this.forGround.SetColor ("_emiss_color", main_color);
 		this.forGround.SetColor ("_main_color", emiss_color);
@@ -199,20 +199,20 @@ public class HomeSwitch : MonoBehaviour {
 		this.fog02.SetColor("_main_color",main_color);
 		this.fog02.SetFloat("_amount_of_fog",fog_amount);
 		/* citybox */
-		float diffuciltyAmount = 0.8f;
+		float diff_amount = 0.8f;
 		float emiss_amount = 1.7f;
 		Color emiss_color = new Color (240.0f / 255.0f, 192.0f / 255.0f, 192.0f / 255.0f, 1.0f);
 		Color main_color_t = new Color (0.0f / 255.0f, 48.0f / 255.0f, 247.0f / 255.0f, 1.0f);
-		this.cityBox.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityBox.SetFloat ("_diff_amount", diff_amount);
 		this.cityBox.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityBox.SetColor ("_emiss_color", emiss_color);
 		this.cityBox.SetColor ("_main_color", main_color_t);
 		/* Citytile */
-		diffuciltyAmount = 1.0f;
+		diff_amount = 1.0f;
 		emiss_amount = 2.18f;
 		emiss_color = new Color (255.0f / 255.0f, 128.0f / 255.0f, 4.0f / 255.0f, 1.0f);
 		main_color_t = new Color (57.0f / 255.0f, 143.0f / 255.0f, 213.0f / 255.0f, 1.0f);
-		this.cityTile.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityTile.SetFloat ("_diff_amount", diff_amount);
 		this.cityTile.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityTile.SetColor ("_emiss_color", emiss_color);
 		this.cityTile.SetColor ("_main_color", main_color_t);
@@ -222,11 +222,11 @@ public class HomeSwitch : MonoBehaviour {
 		this.bgFlat.SetFloat ("_amount_of_visibility", amount_of_visibility);
 		this.bgFlat.SetColor ("_maincolor", main_color);
 		/* forGround */
-		diffuciltyAmount = 1.4f;
+		diff_amount = 1.4f;
 		emiss_amount = 2.0f;
 		emiss_color = new Color (0.0f / 255.0f, 244.0f / 255.0f, 255.0f / 255.0f, 1.0f);
 		main_color_t = new Color (37.0f / 255.0f, 95.0f / 255.0f, 161.0f / 255.0f, 1.0f);
-		this.forGround.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.forGround.SetFloat ("_diff_amount", diff_amount);
 		this.forGround.SetFloat ("_emiss_amount", emiss_amount);
 		this.forGround.SetColor ("_emiss_color", emiss_color);
 		this.forGround.SetColor ("_main_color", main_color_t);
@@ -247,20 +247,20 @@ public class HomeSwitch : MonoBehaviour {
 		this.fog02.SetColor("_main_color",main_color);
 		this.fog02.SetFloat("_amount_of_fog",fog_amount);
 		/* citybox */
-		float diffuciltyAmount = 1.0f;
+		float diff_amount = 1.0f;
 		float emiss_amount = 2.5f;
 		Color emiss_color = new Color (255.0f / 255.0f, 110.0f / 255.0f, 214.0f / 255.0f, 1.0f);
 		Color main_color_t = new Color (115.0f / 255.0f, 55.0f / 255.0f, 55.0f / 255.0f, 1.0f);
-		this.cityBox.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityBox.SetFloat ("_diff_amount", diff_amount);
 		this.cityBox.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityBox.SetColor ("_emiss_color", emiss_color);
 		this.cityBox.SetColor ("_main_color", main_color_t);
 		/* Citytile */
-		diffuciltyAmount = 1.0f;
+		diff_amount = 1.0f;
 		emiss_amount = 2.18f;
 		emiss_color = new Color (3.84f / 255.0f, 255.0f / 255.0f, 255.0f / 255.0f, 1.0f);
 		main_color_t = new Color (199.0f / 255.0f, 74.0f / 255.0f, 191.0f / 255.0f, 1.0f);
-		this.cityTile.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityTile.SetFloat ("_diff_amount", diff_amount);
 		this.cityTile.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityTile.SetColor ("_emiss_color", emiss_color);
 		this.cityTile.SetColor ("_main_color", main_color_t);
@@ -270,11 +270,11 @@ public class HomeSwitch : MonoBehaviour {
 		this.bgFlat.SetFloat ("_amount_of_visibility", amount_of_visibility);
 		this.bgFlat.SetColor ("_maincolor", main_color);
 		/* forGround */
-		diffuciltyAmount = 1.4f;
+		diff_amount = 1.4f;
 		emiss_amount = 2.0f;
 		emiss_color = new Color (0.0f / 255.0f, 244.0f / 255.0f, 255.0f / 255.0f, 1.0f);
 		main_color_t = new Color (255.0f / 255.0f, 51.0f / 255.0f, 204.0f / 255.0f, 1.0f);
-		this.forGround.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.forGround.SetFloat ("_diff_amount", diff_amount);
 		this.forGround.SetFloat ("_emiss_amount", emiss_amount);
 		this.forGround.SetColor ("_emiss_color", emiss_color);
 		this.forGround.SetColor ("_main_color", main_color_t);
@@ -295,20 +295,20 @@ public class HomeSwitch : MonoBehaviour {
 		this.fog02.SetColor("_main_color",main_color);
 		this.fog02.SetFloat("_amount_of_fog",fog_amount);
 		/* citybox */
-		float diffuciltyAmount = 1.0f;
+		float diff_amount = 1.0f;
 		float emiss_amount = 2.0f;
 		Color emiss_color = new Color (255.0f / 255.0f, 174.0f / 255.0f, 8.0f / 255.0f, 1.0f);
 		Color main_color_t = new Color (245.0f / 255.0f, 190.0f / 255.0f, 49.0f / 255.0f, 1.0f);
-		this.cityBox.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityBox.SetFloat ("_diff_amount", diff_amount);
 		this.cityBox.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityBox.SetColor ("_emiss_color", emiss_color);
 		this.cityBox.SetColor ("_main_color", main_color_t);
 		/* Citytile */
-		diffuciltyAmount = 1.0f;
+		diff_amount = 1.0f;
 		emiss_amount = 2.4f;
 		emiss_color = new Color (4.0f / 255.0f, 255.0f / 255.0f, 255.0f / 255.0f, 1.0f);
 		main_color_t = new Color (227.0f / 255.0f, 161.0f / 255.0f, 83.0f / 255.0f, 1.0f);
-		this.cityTile.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityTile.SetFloat ("_diff_amount", diff_amount);
 		this.cityTile.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityTile.SetColor ("_emiss_color", emiss_color);
 		this.cityTile.SetColor ("_main_color", main_color_t);
@@ -318,11 +318,11 @@ public class HomeSwitch : MonoBehaviour {
 		this.bgFlat.SetFloat ("_amount_of_visibility", amount_of_visibility);
 		this.bgFlat.SetColor ("_maincolor", main_color);
 		/* forGround */
-		diffuciltyAmount = 1.4f;
+		diff_amount = 1.4f;
 		emiss_amount = 2.0f;
 		emiss_color = new Color (255.0f / 255.0f, 233.0f / 255.0f, 105.0f / 255.0f, 1.0f);
 		main_color_t = new Color (255.0f / 255.0f, 199.0f / 255.0f, 145.0f / 255.0f, 1.0f);
-		this.forGround.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.forGround.SetFloat ("_diff_amount", diff_amount);
 		this.forGround.SetFloat ("_emiss_amount", emiss_amount);
 		this.forGround.SetColor ("_emiss_color", emiss_color);
 		this.forGround.SetColor ("_main_color", main_color_t);
@@ -343,20 +343,20 @@ public class HomeSwitch : MonoBehaviour {
 		this.fog02.SetColor("_main_color",main_color);
 		this.fog02.SetFloat("_amount_of_fog",fog_amount);
 		/* citybox */
-		float diffuciltyAmount = 1.0f;
+		float diff_amount = 1.0f;
 		float emiss_amount = 2.0f;
 		Color emiss_color = new Color (0.0f / 255.0f, 255.0f / 255.0f, 186.0f / 255.0f, 1.0f);
 		Color main_color_t = new Color (107.0f / 255.0f, 124.0f / 255.0f, 177.0f / 255.0f, 1.0f);
-		this.cityBox.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityBox.SetFloat ("_diff_amount", diff_amount);
 		this.cityBox.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityBox.SetColor ("_emiss_color", emiss_color);
 		this.cityBox.SetColor ("_main_color", main_color_t);
 		/* Citytile */
-		diffuciltyAmount = 1.0f;
+		diff_amount = 1.0f;
 		emiss_amount = 2.4f;
 		emiss_color = new Color (4.0f / 255.0f, 255.0f / 255.0f, 255.0f / 255.0f, 1.0f);
 		main_color_t = new Color (55.0f / 255.0f, 78.0f / 255.0f, 94.0f / 255.0f, 1.0f);
-		this.cityTile.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityTile.SetFloat ("_diff_amount", diff_amount);
 		this.cityTile.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityTile.SetColor ("_emiss_color", emiss_color);
 		this.cityTile.SetColor ("_main_color", main_color_t);
@@ -366,11 +366,11 @@ public class HomeSwitch : MonoBehaviour {
 		this.bgFlat.SetFloat ("_amount_of_visibility", amount_of_visibility);
 		this.bgFlat.SetColor ("_maincolor", main_color);
 		/* forGround */
-		diffuciltyAmount = 1.4f;
+		diff_amount = 1.4f;
 		emiss_amount = 2.0f;
 		emiss_color = new Color (101.0f / 255.0f, 255.0f / 255.0f, 200.0f / 255.0f, 1.0f);
 		main_color_t = new Color (72.0f / 255.0f, 93.0f / 255.0f, 119.0f / 255.0f, 1.0f);
-		this.forGround.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.forGround.SetFloat ("_diff_amount", diff_amount);
 		this.forGround.SetFloat ("_emiss_amount", emiss_amount);
 		this.forGround.SetColor ("_emiss_color", emiss_color);
 		this.forGround.SetColor ("_main_color", main_color_t);
@@ -391,20 +391,20 @@ public class HomeSwitch : MonoBehaviour {
 		this.fog02.SetColor("_main_color",main_color);
 		this.fog02.SetFloat("_amount_of_fog",fog_amount);
 		/* citybox */
-		float diffuciltyAmount = 1.0f;
+		float diff_amount = 1.0f;
 		float emiss_amount = 2.3f;
 		Color emiss_color = new Color (190.0f / 255.0f, 36.0f / 255.0f, 255.0f / 255.0f, 1.0f);
 		Color main_color_t = new Color (140.0f / 255.0f, 95.0f / 255.0f, 245.0f / 255.0f, 1.0f);
-		this.cityBox.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityBox.SetFloat ("_diff_amount", diff_amount);
 		this.cityBox.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityBox.SetColor ("_emiss_color", emiss_color);
 		this.cityBox.SetColor ("_main_color", main_color_t);
 		/* Citytile */
-		diffuciltyAmount = 1.0f;
+		diff_amount = 1.0f;
 		emiss_amount = 2.4f;
 		emiss_color = new Color (4.0f / 255.0f, 255.0f / 255.0f, 255.0f / 255.0f, 1.0f);
 		main_color_t = new Color (216.0f / 255.0f, 95.0f / 255.0f, 220.0f / 255.0f, 1.0f);
-		this.cityTile.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityTile.SetFloat ("_diff_amount", diff_amount);
 		this.cityTile.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityTile.SetColor ("_emiss_color", emiss_color);
 		this.cityTile.SetColor ("_main_color", main_color_t);
@@ -414,11 +414,11 @@ public class HomeSwitch : MonoBehaviour {
 		this.bgFlat.SetFloat ("_amount_of_visibility", amount_of_visibility);
 		this.bgFlat.SetColor ("_maincolor", main_color);
 		/* forGround */
-		diffuciltyAmount = 1.4f;
+		diff_amount = 1.4f;
 		emiss_amount = 4.0f;
 		emiss_color = new Color (42.0f / 255.0f, 179.0f / 255.0f, 255.0f / 255.0f, 1.0f);
 		main_color_t = new Color (97.0f / 255.0f, 30.0f / 255.0f, 255.0f / 255.0f, 1.0f);
-		this.forGround.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.forGround.SetFloat ("_diff_amount", diff_amount);
 		this.forGround.SetFloat ("_emiss_amount", emiss_amount);
 		this.forGround.SetColor ("_emiss_color", emiss_color);
 		this.forGround.SetColor ("_main_color", main_color_t);
@@ -439,20 +439,20 @@ public class HomeSwitch : MonoBehaviour {
 		this.fog02.SetColor("_main_color",main_color);
 		this.fog02.SetFloat("_amount_of_fog",fog_amount);
 		/* citybox */
-		float diffuciltyAmount = 0.5f;
+		float diff_amount = 0.5f;
 		float emiss_amount = 2.68f;
 		Color emiss_color = new Color (136.0f / 255.0f, 255.0f / 255.0f, 27.0f / 255.0f, 1.0f);
 		Color main_color_t = new Color (63.0f / 255.0f, 255.0f / 255.0f, 100.0f / 255.0f, 1.0f);
-		this.cityBox.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityBox.SetFloat ("_diff_amount", diff_amount);
 		this.cityBox.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityBox.SetColor ("_emiss_color", emiss_color);
 		this.cityBox.SetColor ("_main_color", main_color_t);
 		/* Citytile */
-		diffuciltyAmount = 1.0f;
+		diff_amount = 1.0f;
 		emiss_amount = 4.55f;
 		emiss_color = new Color (255.0f / 255.0f, 101.0f / 255.0f, 101.0f / 255.0f, 1.0f);
 		main_color_t = new Color (56.0f / 255.0f, 167.0f / 255.0f, 35.0f / 255.0f, 1.0f);
-		this.cityTile.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityTile.SetFloat ("_diff_amount", diff_amount);
 		this.cityTile.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityTile.SetColor ("_emiss_color", emiss_color);
 		this.cityTile.SetColor ("_main_color", main_color_t);
@@ -462,11 +462,11 @@ public class HomeSwitch : MonoBehaviour {
 		this.bgFlat.SetFloat ("_amount_of_visibility", amount_of_visibility);
 		this.bgFlat.SetColor ("_maincolor", main_color);
 		/* forGround */
-		diffuciltyAmount = 0.87f;
+		diff_amount = 0.87f;
 		emiss_amount = 3.41f;
 		emiss_color = new Color (88.0f / 255.0f, 255.0f / 255.0f, 173.0f / 255.0f, 1.0f);
 		main_color_t = new Color (76.0f / 255.0f, 247.0f / 255.0f, 255.0f / 255.0f, 1.0f);
-		this.forGround.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.forGround.SetFloat ("_diff_amount", diff_amount);
 		this.forGround.SetFloat ("_emiss_amount", emiss_amount);
 		this.forGround.SetColor ("_emiss_color", emiss_color);
 		this.forGround.SetColor ("_main_color", main_color_t);
@@ -487,20 +487,20 @@ public class HomeSwitch : MonoBehaviour {
 		this.fog02.SetColor("_main_color",main_color);
 		this.fog02.SetFloat("_amount_of_fog",fog_amount);
 		/* citybox */
-		float diffuciltyAmount = 0.46f;
+		float diff_amount = 0.46f;
 		float emiss_amount = 2.68f;
 		Color emiss_color = new Color (255.0f / 255.0f, 105.0f / 255.0f, 105.0f / 255.0f, 1.0f);
 		Color main_color_t = new Color (255.0f / 255.0f, 161.0f / 255.0f, 152.0f / 255.0f, 1.0f);
-		this.cityBox.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityBox.SetFloat ("_diff_amount", diff_amount);
 		this.cityBox.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityBox.SetColor ("_emiss_color", emiss_color);
 		this.cityBox.SetColor ("_main_color", main_color_t);
 		/* Citytile */
-		diffuciltyAmount = 1.0f;
+		diff_amount = 1.0f;
 		emiss_amount = 4.55f;
 		emiss_color = new Color (255.0f / 255.0f, 101.0f / 255.0f, 101.0f / 255.0f, 1.0f);
 		main_color_t = new Color (167.0f / 255.0f, 27.0f / 255.0f, 27.0f / 255.0f, 1.0f);
-		this.cityTile.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityTile.SetFloat ("_diff_amount", diff_amount);
 		this.cityTile.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityTile.SetColor ("_emiss_color", emiss_color);
 		this.cityTile.SetColor ("_main_color", main_color_t);
@@ -510,11 +510,11 @@ public class HomeSwitch : MonoBehaviour {
 		this.bgFlat.SetFloat ("_amount_of_visibility", amount_of_visibility);
 		this.bgFlat.SetColor ("_maincolor", main_color);
 		/* forGround */
-		diffuciltyAmount = 1.04f;
+		diff_amount = 1.04f;
 		emiss_amount = 2.51f;
 		emiss_color = new Color (180.0f / 255.0f, 63.0f / 255.0f, 255.0f / 255.0f, 1.0f);
 		main_color_t = new Color (255.0f / 255.0f, 122.0f / 255.0f, 181.0f / 255.0f, 1.0f);
-		this.forGround.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.forGround.SetFloat ("_diff_amount", diff_amount);
 		this.forGround.SetFloat ("_emiss_amount", emiss_amount);
 		this.forGround.SetColor ("_emiss_color", emiss_color);
 		this.forGround.SetColor ("_main_color", main_color_t);
@@ -535,19 +535,19 @@ public class HomeSwitch : MonoBehaviour {
 		this.fog02.SetColor("_main_color",main_color);
 		this.fog02.SetFloat("_amount_of_fog",fog_amount);
 		/* citybox */
-		float diffuciltyAmount = 0.46f;
+		float diff_amount = 0.46f;
 		float emiss_amount = 2.68f;
 		Color emiss_color = new Color (255.0f / 255.0f, 105.0f / 255.0f, 105.0f / 255.0f, 1.0f);
 		Color main_color_t = new Color (255.0f / 255.0f, 161.0f / 255.0f, 152.0f / 255.0f, 1.0f);
-		this.cityBox.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityBox.SetFloat ("_diff_amount", diff_amount);
 		this.cityBox.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityBox.SetColor ("_emiss_color", emiss_color);
 		this.cityBox.SetColor ("_main_color", main_color_t);/* Citytile */
-		diffuciltyAmount = 1.33f;
+		diff_amount = 1.33f;
 		emiss_amount = 5.33f;
 		emiss_color = new Color (69.0f / 255.0f, 213.0f / 255.0f, 255.0f / 255.0f, 1.0f);
 		main_color_t = new Color (60.0f / 255.0f, 105.0f / 255.0f, 245.0f / 255.0f, 1.0f);
-		this.cityTile.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.cityTile.SetFloat ("_diff_amount", diff_amount);
 		this.cityTile.SetFloat ("_emiss_amount", emiss_amount);
 		this.cityTile.SetColor ("_emiss_color", emiss_color);
 		this.cityTile.SetColor ("_main_color", main_color_t);
@@ -557,11 +557,11 @@ public class HomeSwitch : MonoBehaviour {
 		this.bgFlat.SetFloat ("_amount_of_visibility", amount_of_visibility);
 		this.bgFlat.SetColor ("_maincolor", main_color);
 		/* forGround */
-		diffuciltyAmount = 1.02f;
+		diff_amount = 1.02f;
 		emiss_amount = 2.64f;
 		emiss_color = new Color (255.0f / 255.0f, 246.0f / 255.0f, 192.0f / 255.0f, 1.0f);
 		main_color_t = new Color (103.0f / 255.0f, 207.0f / 255.0f, 255.0f / 255.0f, 1.0f);
-		this.forGround.SetFloat ("_diff_amount", diffuciltyAmount);
+		this.forGround.SetFloat ("_diff_amount", diff_amount);
 		this.forGround.SetFloat ("_emiss_amount", emiss_amount);
 		this.forGround.SetColor ("_emiss_color", emiss_color);
 		this.forGround.SetColor ("_main_color", main_color_t);
