@@ -115,14 +115,12 @@ public class HomeSwitch : MonoBehaviour {
 		if (swipe == "RIGHT") {
 			if (transform.position.x > LEFT_LIMIT) {
 				camOffsetFactor-=0.25f;
-				string str = camOffsetFactor.ToString();
-				SetCamOffset (str);
+				SetCamOffset (camOffsetFactor.ToString());
 			}
 		} else if (swipe == "LEFT") {
 			if (transform.position.x < RIGHT_LIMIT) {
 				camOffsetFactor+=0.25f;
-				string str = camOffsetFactor.ToString();
-				SetCamOffset (str);
+				SetCamOffset (camOffsetFactor.ToString());
 			}
 		}
 		
