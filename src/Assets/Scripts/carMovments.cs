@@ -39,7 +39,7 @@ public class carMovments : MonoBehaviour
 		//move every car to the left until they hit an x value.
 		for (int i = 0; i < carCollection.Count; i++)
 		{
-			if (carCollection[i].transform.position.x > -22.300f)
+			if (carCollection[i].transform.position.x > -22.3f)
 			{
 				carCollection[i].transform.Translate(Vector3.left * Time.deltaTime * MAX_ANIM_SPEED);
 			}
@@ -59,7 +59,7 @@ public class carMovments : MonoBehaviour
 			int randCarIndex = Random.Range(0, car.Length);
 			Vector3 ourCarPos = new Vector3(18.7f , Random.Range(-2.0f, 3.4f), 4.8f);
 			GameObject tmpCar = Instantiate(car[randCarIndex], ourCarPos, Quaternion.identity) as GameObject;
-			tmpCar.transform.Rotate(Vector3.right * 270.000f);
+			tmpCar.transform.Rotate(Vector3.right * 270.0f);
 			carCollection.Add(tmpCar);
 		}
 	}
